@@ -39,10 +39,10 @@ namespace TXV.Droid
 
             bool isLocalNotification = intent.GetBooleanExtra("LOCAL_NOTIFICATION", false);
 
-            ProccesDeepLink(intent.DataString, isLocalNotification);
+            ProcessDeepLink(intent.DataString, isLocalNotification);
         }
 
-        void ProccesDeepLink(string dataString, bool isLocalNotification)
+        void ProcessDeepLink(string dataString, bool isLocalNotification)
         {
             if (!isLocalNotification)
             {
